@@ -137,26 +137,20 @@ namespace ExporterTests
 		}
 
 		[Fact]
-		public void BackColorCarriedOnlyWhenAssigned()
+		public void ColorsCarriedOnlyWhenAssigned()
 		{
 			Chart7 unassigned = Export(new Exporter(NewChart()));
 			Assert.Equal(Color.Empty, unassigned.BackColor);
 			Assert.Equal(Color.Empty, ((SoftwareFX.ChartFX.Wrapper.Borders.DefaultBackground)unassigned.BackObject).Color);
+			Assert.Equal(Color.Red, unassigned.Series[0].Color);
+			Assert.Equal(Color.Empty, unassigned.Series[1].Color);
+			Assert.Equal(Color.Empty, unassigned.Point[1, 1].Color);
 
 			Chart6 chart = NewChart();
 			chart.BackColor = Color.Navy;
 			Chart7 assigned = Export(new Exporter(chart));
 			Assert.Equal(Color.Navy, assigned.BackColor);
 			Assert.Equal(Color.Navy, ((SoftwareFX.ChartFX.Wrapper.Borders.DefaultBackground)assigned.BackObject).Color);
-		}
-
-		[Fact]
-		public void SeriesColorCarriedOnlyWhenAssigned()
-		{
-			Chart7 export = Export(new Exporter(NewChart()));
-			Assert.Equal(Color.Red, export.Series[0].Color);
-			Assert.Equal(Color.Empty, export.Series[1].Color);
-			Assert.Equal(Color.Empty, export.Point[1, 1].Color);
 		}
 
 		[Fact]
