@@ -210,25 +210,25 @@ namespace ChartFX.WinForms.Wrapper.Exporting
 			}
 			else if (import.GetType() == typeof(SoftwareFX.ChartFX.Borders.GradientBackground))
 			{
-				SoftwareFX.ChartFX.Borders.GradientBackground importImageBackground = (SoftwareFX.ChartFX.Borders.GradientBackground)import;
+				SoftwareFX.ChartFX.Borders.GradientBackground importGradientBackground = (SoftwareFX.ChartFX.Borders.GradientBackground)import;
 				SoftwareFX.ChartFX.Wrapper.Borders.GradientBackground exportGradientBackground = new SoftwareFX.ChartFX.Wrapper.Borders.GradientBackground();
 
-				exportGradientBackground.Angle = importImageBackground.Angle;
-				for (int i = 0; i < importImageBackground.Color.Count; i++)
+				exportGradientBackground.Angle = importGradientBackground.Angle;
+				for (int i = 0; i < importGradientBackground.Color.Count; i++)
 				{
-					exportGradientBackground.Color[i] = importImageBackground.Color[i];
+					exportGradientBackground.Color[i] = importGradientBackground.Color[i];
 				}
-				exportGradientBackground.ColorFrom = importImageBackground.ColorFrom;
-				exportGradientBackground.ColorTo = importImageBackground.ColorTo;
-				for (int i = 0; i < importImageBackground.Factor.Count; i++)
+				exportGradientBackground.ColorFrom = importGradientBackground.ColorFrom;
+				exportGradientBackground.ColorTo = importGradientBackground.ColorTo;
+				for (int i = 0; i < importGradientBackground.Factor.Count; i++)
 				{
-					exportGradientBackground.Factor[i] = importImageBackground.Factor[i];
+					exportGradientBackground.Factor[i] = importGradientBackground.Factor[i];
 				}
-				for (int i = 0; i < importImageBackground.Position.Count; i++)
+				for (int i = 0; i < importGradientBackground.Position.Count; i++)
 				{
-					exportGradientBackground.Position[i] = importImageBackground.Position[i];
+					exportGradientBackground.Position[i] = importGradientBackground.Position[i];
 				}
-				exportGradientBackground.Type = importImageBackground.Type;
+				exportGradientBackground.Type = importGradientBackground.Type;
 
 				theReturn = exportGradientBackground;
 			}
@@ -319,14 +319,14 @@ namespace ChartFX.WinForms.Wrapper.Exporting
 				exportAttributes.BorderColor = importAttributes.BorderColor;
 			}
 			//otherwise...ChartFX 6.2 makes it impossible to determine whether a linked enum property has been explicitly assigned a value
-			EnumPropertyLink<SoftwareFX.ChartFX.BorderEffect> borderEffectLinked = new EnumPropertyLink<SoftwareFX.ChartFX.BorderEffect>(m_importChart, importAttributes, "BorderEffect");
-			if (!borderEffectLinked.IsChildLinked)
+			EnumPropertyLink<SoftwareFX.ChartFX.BorderEffect> borderEffectLink = new EnumPropertyLink<SoftwareFX.ChartFX.BorderEffect>(m_importChart, importAttributes, "BorderEffect");
+			if (!borderEffectLink.IsChildLinked)
 			{
 				exportAttributes.BorderEffect = importAttributes.BorderEffect;
 			}
 			//otherwise...ChartFX 6.2 makes it impossible to determine whether a linked color property has been explicitly assigned a value
-			PaletteColorPropertyLink colorLinked = new PaletteColorPropertyLink(m_importChart, importAttributes, "Color");
-			if (!colorLinked.IsChildLinked)
+			PaletteColorPropertyLink colorLink = new PaletteColorPropertyLink(m_importChart, importAttributes, "Color");
+			if (!colorLink.IsChildLinked)
 			{
 				exportAttributes.Color = importAttributes.Color;
 			}
@@ -849,7 +849,7 @@ namespace ChartFX.WinForms.Wrapper.Exporting
             this.ExportData (m_importChart, exportChart, SoftwareFX.ChartFX.Wrapper.COD.Values);
 		    try
 		    {
-		        Double q = m_importChart.XValue[0, 0];
+		        Double firstXValue = m_importChart.XValue[0, 0];
 		        this.ExportData (m_importChart, exportChart, SoftwareFX.ChartFX.Wrapper.COD.XValues);
 		    }
 		    catch(ArgumentException)
@@ -858,7 +858,7 @@ namespace ChartFX.WinForms.Wrapper.Exporting
 		    }
 		    try
 		    {
-		        Double q = m_importChart.IniValue[0, 0];
+		        Double firstIniValue = m_importChart.IniValue[0, 0];
 		        this.ExportData (m_importChart, exportChart, SoftwareFX.ChartFX.Wrapper.COD.Initial);
 		    }
 		    catch(ArgumentException)
