@@ -635,7 +635,7 @@ namespace ChartFX.WinForms.Wrapper.Exporting
 			ExportLink (importItem.Link, exportItem.Link);
 			exportItem.MarkerShape = importItem.MarkerShape;
 			exportItem.Pattern = importItem.Pattern;
-            exportItem.Picture = (Image)importItem.Picture;
+            exportItem.Picture = importItem.Picture;
 			exportItem.ShowLine = importItem.ShowLine;
 		}
 
@@ -830,9 +830,7 @@ namespace ChartFX.WinForms.Wrapper.Exporting
 		/// <param name="export">The designer control <see cref="Chart"/>.</param>
 		public void ExportChart(Chart export)
 		{
-            SoftwareFX.ChartFX.Wrapper.Chart exportChart;
-            exportChart = new SoftwareFX.ChartFX.Wrapper.Chart(export, false);
-            ExportChart(exportChart);
+            ExportChart(new SoftwareFX.ChartFX.Wrapper.Chart(export, false));
         }
 
 		/// <summary>
@@ -975,10 +973,10 @@ namespace ChartFX.WinForms.Wrapper.Exporting
 			exportChart.PointLabelOffset = m_importChart.PointLabelOffset;
 			exportChart.PointLabels = m_importChart.PointLabels;
 			exportChart.Printer.Compress = m_importChart.Printer.Compress;
-			exportChart.Printer.Document = (PrintDocument)m_importChart.Printer.Document;
+			exportChart.Printer.Document = m_importChart.Printer.Document;
 			exportChart.Printer.DrawBackground = m_importChart.Printer.DrawBackground;
 			exportChart.Printer.ForceColors = m_importChart.Printer.ForceColors;
-			exportChart.Printer.Margins = (Margins)m_importChart.Printer.Margins;
+			exportChart.Printer.Margins = m_importChart.Printer.Margins;
 			exportChart.Printer.Orientation = m_importChart.Printer.Orientation;
 			exportChart.Printer.UsePrinterResolution = m_importChart.Printer.UsePrinterResolution;
 
@@ -999,7 +997,7 @@ namespace ChartFX.WinForms.Wrapper.Exporting
 			Trace.WriteLine ("Style: " + exportChart.Style + "-" + m_importChart.Style);
 			for (int i=0; i < m_importChart.Titles.Count; i++)
 			{
-				this.ExportTitle (((SoftwareFX.ChartFX.ChartCore)m_importChart).Titles[i], exportChart.Titles[i]);
+				this.ExportTitle (m_importChart.Titles[i], exportChart.Titles[i]);
 			}
 			this.ExportToolBar (m_importChart.ToolBarObj, exportChart.ToolBarObj);
 			exportChart.ToolBar = m_importChart.ToolBar;
