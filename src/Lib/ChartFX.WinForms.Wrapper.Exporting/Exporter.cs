@@ -541,9 +541,7 @@ namespace ChartFX.WinForms.Wrapper.Exporting
 			exportAxis.Notify = importAxis.Notify;
 			exportAxis.Pane = importAxis.Pane;
             
-            #region setPosition
 			exportAxis.Position = importAxis.Position;
-			#endregion
 			exportAxis.ScaleUnit = importAxis.ScaleUnit;
 			exportAxis.ScrollPosition = importAxis.ScrollPosition;
 			for (int i=0; i < importAxis.Sections.Count; i++)
@@ -980,9 +978,7 @@ namespace ChartFX.WinForms.Wrapper.Exporting
 			exportChart.Printer.Orientation = m_importChart.Printer.Orientation;
 			exportChart.Printer.UsePrinterResolution = m_importChart.Printer.UsePrinterResolution;
 
-            #region setScheme
 			exportChart.Scheme = m_importChart.Scheme;
-			#endregion
 			exportChart.Scrollable = m_importChart.Scrollable;
 			this.ExportLegendBoxBase (m_importChart.SerLegBoxObj, exportChart.SerLegBoxObj);
 			exportChart.SerLegBox =  m_importChart.SerLegBox;
